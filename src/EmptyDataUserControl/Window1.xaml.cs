@@ -12,7 +12,7 @@ namespace EmptyDataUserControl
         public Window1()
         {
             this.InitializeComponent();
-            EmptyDataControl ctrl = new EmptyDataControl { GridView = RadGridView1 };            
+            new EmptyDataControl { GridView = RadGridView1 };
         }
 
         private void btnBindEmpty_Click(object sender, RoutedEventArgs e)
