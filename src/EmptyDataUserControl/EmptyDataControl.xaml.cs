@@ -22,14 +22,14 @@ namespace EmptyDataUserControl
             set
             {
                 this.gridView = value;
-                this.gridView.LayoutUpdated += this.value_LayoutUpdated;
+                this.gridView.LayoutUpdated += this.GridView_LayoutUpdated;
 
             }
         }
 
-        private void value_LayoutUpdated(object sender, System.EventArgs e)
+        private void GridView_LayoutUpdated(object sender, System.EventArgs e)
         {
-            this.gridView.LayoutUpdated -= value_LayoutUpdated;
+            this.gridView.LayoutUpdated -= GridView_LayoutUpdated;
             this.LoadControlIntoGridView(this.gridView);
             this.gridView.Items.CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(Items_CollectionChanged);
             this.SetVisibility();
@@ -50,11 +50,11 @@ namespace EmptyDataUserControl
 
         private void LoadControlIntoGridView(RadGridView gridView)
         {
-            var gridInGridView = gridView.ChildrenOfType<System.Windows.Controls.Grid>()[1];
+            var gridInGridView = gridView.ChildrenOfType<Grid>()[1];
             this.SetValue(Grid.RowProperty, 2);
             this.SetValue(Grid.RowSpanProperty, 2);
             this.SetValue(Grid.ColumnSpanProperty, 2);
-            this.SetValue(System.Windows.FrameworkElement.MarginProperty, new System.Windows.Thickness(0,27,0,0));
+            this.SetValue(FrameworkElement.MarginProperty, new Thickness(0,27,0,0));
             gridInGridView.Children.Add(this);
         }
 
